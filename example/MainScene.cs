@@ -1,4 +1,3 @@
-// The engine's part: builds scene "main" and plays it.
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -33,7 +33,6 @@ public class GameObject : Object {
     }
 
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
-    // Options are not an argument.
     public void SendMessage(string methodName, object value) {
         foreach (var script in components.OfType<MonoBehaviour>()) {
             script.Call(methodName, value is SendMessageOptions ? null : new[] { value });

@@ -43,6 +43,7 @@ public class JobTests {
         Assert.Equal(Color.white, scene.wallMaterial.color);
         var reset = scene.reset;
         var flash = scene.flasher.GetComponent<Image>();
+        scene.goal.SendMessage("OnTriggerEnter", scene.wall.AddComponent<Collider>());
         scene.player.transform.position = new Vector3(0, 0, 9);
         scene.Enter(scene.goal);
         Assert.Equal((Vector3.zero, new Vector3(4, 0, 4), Color.red), (scene.player.transform.position, reset.chestObject.transform.position, scene.wallMaterial.color));

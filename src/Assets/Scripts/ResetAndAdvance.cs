@@ -44,6 +44,8 @@ public class ResetAndAdvance : MonoBehaviour {
             player.transform.position = originalPlayerPos;
             player.transform.rotation = originalPlayerRot;
 
+        } else {
+            return;
         }
 
         if (phase < 1) {
